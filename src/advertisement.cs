@@ -108,7 +108,11 @@ public class advertisement : MonoBehaviour {
                 mConfig = mActivity.Call<AndroidJavaObject>("getResources").Call<AndroidJavaObject>("getConfiguration");
             }
         }
-        int rotation = mWindowManager.Call<AndroidJavaObject>("getDefaultDisplay").Call<int>("getRotation");
+        int rotation;
+        using (AndroidJavaObject mDisplay = mWindowManager.Call<AndroidJavaObject>("getDefaultDisplay"))
+        {
+            rotation = mDisplay.Call<int>("getRotation");
+        }
 
         int orientation = mConfig.Get<int>("orientation");
 
