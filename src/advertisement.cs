@@ -78,7 +78,7 @@ public class advertisement : MonoBehaviour {
             // due 8 seconds later.
             if (GetDeviceDefaultOrientation() == 0)
             {
-                StartCoroutine(MyLoadLevel(8));
+                StartCoroutine(DestroyBannerAdAfter(8));
             }
         }
         
@@ -89,7 +89,7 @@ public class advertisement : MonoBehaviour {
         AdmobAd.Instance().Init("ca-app-pub-XXXXXXXXXXXXXXXX/XXXXXXXXXX");
         AdmobAd.Instance().LoadInterstitialAd();
     }
-    IEnumerator MyLoadLevel(float delay)
+    IEnumerator DestroyBannerAdAfter(float delay)
     {
         yield return new WaitForSeconds(delay);
         AdmobAd.Instance().DestroyBannerAd();
