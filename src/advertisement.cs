@@ -44,7 +44,7 @@ public class advertisement : MonoBehaviour {
         {
             // A device whose natural orientation is landscape gets the smart banner; a portrait
             // one gets the fixed 320x50 banner.
-            if (GetDeviceDefaultOrientation() > 0)
+            if (GetDeviceDefaultOrientation() == LANDSCAPE)
             {
                 AdmobAd.Instance().LoadBannerAd(AdmobAd.BannerAdType.Universal_SmartBanner, AdmobAd.AdLayout.Bottom_Centered, false);
             }
@@ -76,7 +76,7 @@ public class advertisement : MonoBehaviour {
         {
             // Update checks this every frame, so each frame it holds starts another banner removal
             // due 8 seconds later.
-            if (GetDeviceDefaultOrientation() == 0)
+            if (GetDeviceDefaultOrientation() == PORTRAIT)
             {
                 StartCoroutine(DestroyBannerAdAfter(8));
             }
