@@ -5,20 +5,19 @@ using UnityEngine;
 public class advertisement : MonoBehaviour {
 
     /// <summary>
-    /// Fields left unassigned default to 0; the values follow Android's Configuration and Surface
-    /// constants.
+    /// The values follow Android's Configuration and Surface constants.
     /// </summary>
-    public static int ORIENTATION_UNDEFINED;
+    public static int ORIENTATION_UNDEFINED = 0;
     public static int ORIENTATION_PORTRAIT = 1;
     public static int ORIENTATION_LANDSCAPE = 2;
 
-    public static int ROTATION_0;
+    public static int ROTATION_0 = 0;
     public static int ROTATION_180 = 2;
     public static int ROTATION_270 = 3;
     public static int ROTATION_90 = 1;
 
 
-    public static int PORTRAIT;
+    public static int PORTRAIT = 0;
     public static int PORTRAIT_UPSIDEDOWN = 1;
     public static int LANDSCAPE = 2;
     public static int LANDSCAPE_LEFT = 3;
